@@ -1,4 +1,4 @@
-// The start: does the scene's part, a blinking title for a few frames, then presses the game's buttons.
+// The start: does the scene's part, then presses the game's buttons.
 using System.Threading;
 using UnityEngine;
 
@@ -20,7 +20,7 @@ public static class Example
         kefu.SetActive(false);
         moregame.SetActive(false);
         tool.UpdateVersion(kefu, moregame);
-        Debug.Log(string.Format("version {0}: KeFu {1}, MoreGame {2}", tool.GetVersion(), kefu.activeSelf, moregame.activeSelf));
+        Debug.Log($"version {tool.GetVersion()}: KeFu {kefu.activeSelf}, MoreGame {moregame.activeSelf}");
         tool.CallAdEvent(AndroidToolEnum.None, () => Debug.Log("reward given"));
         tool.Ad2Func();
         tool.Ad3Func();

@@ -7,10 +7,7 @@ using System.Reflection;
 
 namespace UnityEngine;
 
-public class Object
-{
-    public static void DontDestroyOnLoad(Object target) { }
-}
+public class Object { public static void DontDestroyOnLoad(Object target) { } }
 
 public class Component : Object
 {
@@ -20,28 +17,18 @@ public class Component : Object
 
 public class MonoBehaviour : Component { }
 
-public class CanvasGroup : Component
-{
-    public float alpha = 1;
-}
+public class CanvasGroup : Component { public float alpha = 1; }
 
-public class RequireComponent(Type type) : Attribute
-{
-    public Type type = type;
-}
+public class RequireComponent(Type type) : Attribute { public Type type = type; }
 
 public class GameObject : Object
 {
-    private static List<GameObject> objects = new List<GameObject>();
-    private List<Component> components = new List<Component>();
+    static List<GameObject> objects = new();
+    List<Component> components = new();
     public string name;
     public bool activeSelf { get; private set; } = true;
 
-    public GameObject(string name)
-    {
-        this.name = name;
-        objects.Add(this);
-    }
+    public GameObject(string name) { this.name = name; objects.Add(this); }
 
     public static GameObject Find(string name) => objects.Find(obj => obj.name == name);
     public void SetActive(bool value) { activeSelf = value; }
@@ -55,7 +42,7 @@ public class GameObject : Object
         return (T)Add(new T());
     }
 
-    private Component Add(Component component)
+    Component Add(Component component)
     {
         component.gameObject = this;
         components.Add(component);
@@ -69,7 +56,7 @@ public class GameObject : Object
             Invoke(component, methodName, value);
     }
 
-    private static void Invoke(Component component, string methodName, object value)
+    static void Invoke(Component component, string methodName, object value)
     {
         MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
         object[] args = method?.GetParameters().Length == 1 ? new[] { value } : null;
@@ -77,24 +64,18 @@ public class GameObject : Object
     }
 }
 
-public static class Mathf
-{
-    public static float PingPong(float t, float length) => length - Math.Abs(t % (2 * length) - length);
-}
+public static class Mathf { public static float PingPong(float t, float length) => length - Math.Abs(t % (2 * length) - length); }
 
 public static class Time
 {
     public static float realtimeSinceStartup => (float)(DateTime.Now - Process.GetCurrentProcess().StartTime).TotalSeconds;
 }
 
-public static class Debug
-{
-    public static void Log(object message) => Console.WriteLine(message);
-}
+public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
 
 public static class PlayerPrefs
 {
-    private static Dictionary<string, string> values = new Dictionary<string, string>();
+    static Dictionary<string, string> values = new();
     public static void SetString(string key, string value) { values[key] = value; }
     public static string GetString(string key, string defaultValue) => values.GetValueOrDefault(key, defaultValue);
 }
