@@ -68,7 +68,8 @@ public static class Mathf { public static float PingPong(float t, float length) 
 
 public static class Time
 {
-    public static float realtimeSinceStartup => (float)(DateTime.Now - Process.GetCurrentProcess().StartTime).TotalSeconds;
+    static DateTime start = Process.GetCurrentProcess().StartTime;
+    public static float realtimeSinceStartup => (float)(DateTime.Now - start).TotalSeconds;
 }
 
 public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
