@@ -23,11 +23,11 @@ public class AndroidTool : MonoBehaviour
     private static string gameVideo1 = "GameVideo1";
     private static string gameVideo2 = "ChaPing";
     private static string gameVideo3 = "BtnChaPing";
-    private static string gameVideo4 = "KeFu";
-    private static string gameVideo5 = "MoreGame";
-    private static string gameVideo6 = "U3DToAndroidExit";
-    private static string gameVideo7 = "TimerAD";
-    private static string gameVideo8 = "DeleteAllAD";
+    private static string keFu = "KeFu";
+    private static string moreGame = "MoreGame";
+    private static string u3DToAndroidExit = "U3DToAndroidExit";
+    private static string timerAD = "TimerAD";
+    private static string deleteAllAD = "DeleteAllAD";
 
     private static string Version = "Version";
     private static string policy = "Policy";
@@ -83,25 +83,25 @@ public class AndroidTool : MonoBehaviour
     public void KeFu()
     {
         Debug.Log("联系客服");
-        jo.Call(gameVideo4);
+        jo.Call(keFu);
     }
 
     public void MoreGame()
     {
         Debug.Log("更多精彩");
-        jo.Call(gameVideo5);
+        jo.Call(moreGame);
     }
 
     public void ExitCallBack()
     {
         Debug.Log(string.Format("退出广告"));
-        jo.Call(gameVideo6);
+        jo.Call(u3DToAndroidExit);
     }
 
     public void TimerAD()
     {
         Debug.Log(string.Format("计时广告"));
-        jo.Call(gameVideo7);
+        jo.Call(timerAD);
     }
 
     public void Policy()
@@ -113,7 +113,7 @@ public class AndroidTool : MonoBehaviour
     public void DeleteAllAD()
     {
         Debug.Log(string.Format("删除广告"));
-        jo.Call(gameVideo8);
+        jo.Call(deleteAllAD);
     }
 
     private void AdSuccessCallBack(string iStr = "0")
