@@ -132,9 +132,9 @@ public class AndroidTool : MonoBehaviour
         actions[(int)type] = (AdCallBack)actions[(int)type] - callBack;
     }
 
-    public void SetVersion(string _A)
+    public void SetVersion(string version)
     {
-        PlayerPrefs.SetString("VersionNum", _A);
+        PlayerPrefs.SetString("VersionNum", version);
     }
 
     public string GetVersion()
